@@ -43,16 +43,16 @@ public class Jar : BaseObject {
 		}
 	}
 	public override void NegativeReaction(float Seconds){
-		if (Seconds > m_fHoldTime){	
-			Debug.Log ("FirstStep");
+		if (Seconds > m_fHoldTime * 3){	
+			Debug.Log ("ThirdStep");
 		}
 		else if(Seconds > m_fHoldTime * 2)
 		{
 			Debug.Log ("SecondStep");
 		}
-		else if(Seconds > m_fHoldTime * 3)
+		else if(Seconds > m_fHoldTime)
 		{
-			Debug.Log ("ThirdStep");
+			Debug.Log ("FirstStep");
 		}
 	}
 	public override void ResetBehavoir(){

@@ -54,8 +54,12 @@ public class VendingMachine : BaseObject {
 			cantstop = true;
 			Debug.Log ("ThirBadtep");
 			anim.SetInteger("IntState",3);
-			audio.Stop();
-			audio.PlayOneShot(clip3);
+			if(runbadonce3)
+			{
+				audio.Stop();
+				audio.PlayOneShot(clip3);
+				runbadonce3 = false;
+			}
 			stats.isDead = true;
 			runbadonce1 = true;
 
@@ -71,7 +75,6 @@ public class VendingMachine : BaseObject {
 			audio.PlayOneShot(clip2);
 			Debug.Log ("FirstBadStep");
 			anim.SetInteger("IntState",1);
-			audio.PlayOneShot(clip2);
 			runbadonce1 = false;
 
 		}

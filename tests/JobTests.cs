@@ -282,7 +282,7 @@ public class JobTests {
 		Assert.False(level.Player.isDead);
 		Hold(level.Machine, 1);
 		Assert.Equal(3, machine.GetInteger("IntState"));
-		Assert.True(Count("Vending machine plays clip3") > 0);
+		Assert.Equal(1, Count("Vending machine plays clip3"));
 		Assert.True(level.Player.isDead);
 		Release();
 		Assert.Equal(0, machine.GetInteger("IntState"));
