@@ -9,10 +9,9 @@ public class Jar : BaseObject {
 	// Use this for initialization
 	void Start () {
 		call ();
-		Vector3 tempVec = new Vector3 (0.2f,0.2f,0.2f);
 		stats = GameObject.FindGameObjectWithTag("Player").GetComponent<PlayerStatus>();
 		// Scales the player's movement speed down to 0.2 on each axis while this object exists.
-		stats.GetComponent<CharacterMotor>().MaxSpeedInDirection(tempVec);
+		stats.GetComponent<CharacterMotor>().MaxSpeedInDirection(new Vector3 (0.2f,0.2f,0.2f));
 	}
 	
 	public override void PositiveReaction(float Seconds){

@@ -13,9 +13,8 @@ public class Vent : BaseObject {
 		runonce1 = true;
 		runonce2 = true;
 		call ();
-		Vector3 tempVec = new Vector3 (0.2f,0.2f,0.2f);
 		stats = GameObject.FindGameObjectWithTag("Player").GetComponent<PlayerStatus>();
-		stats.GetComponent<CharacterMotor>().MaxSpeedInDirection(tempVec);
+		stats.GetComponent<CharacterMotor>().MaxSpeedInDirection(new Vector3 (0.2f,0.2f,0.2f));
 	}
 	
 	public override void PositiveReaction(float Seconds){
