@@ -36,9 +36,7 @@ abstract public class BaseObject : MonoBehaviour {
 		//if the player is in range and he preesses and holds the left mouse key
 		if (m_bInRange) { 
 			
-			bool bLeftMouseHeld = Input.GetMouseButton(0);
-			
-			if(bLeftMouseHeld)
+			if(Input.GetMouseButton(0))
 			{
 				//timer is on 
 				if(!m_bHasTimerStarted)

@@ -25,10 +25,8 @@ public class Door : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		
-		bool m_bLeftMouseHeld = Input.GetMouseButton(0);
 		if(m_bInRange){
-			if(m_bLeftMouseHeld) {
+			if(Input.GetMouseButton(0)) {
 				if(stats.ItemNumber >= m_nMyNumber)
 				{
 					// AngleChange counts degrees opened; once past 90 the door stops rotating
