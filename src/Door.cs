@@ -1,11 +1,11 @@
 using UnityEngine;
 
 //the same door as the door base but without animation and with timer complications which arent needed
+/// <summary>
+/// Stand-alone door: it opens only while the mouse is held and swings shut when released or
+/// left.
+/// </summary>
 public class Door : MonoBehaviour {
-	/// <summary>
-	/// Stand-alone door: it opens only while the mouse is held and swings shut when released or
-	/// left.
-	/// </summary>
 	PlayerStatus stats;
 	bool m_bInRange;
 	public int m_nMyNumber;
