@@ -8,7 +8,7 @@ using Xunit;
 // The host loop's state is static: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Each job of ../shared/JOBS.md, played through the scenes that the start builds.
+// Each of the game's jobs, played through the scenes that the start builds.
 public class JobTests {
 	readonly StringWriter output = new StringWriter();
 
@@ -254,7 +254,7 @@ public class JobTests {
 		Assert.Equal(1, Count("Splat plays splat"));
 	}
 
-	// Rules under jobs 6-10 (BaseObject): only in range, and each hold counts from zero.
+	// BaseObject's rules for the objects held at: only in range, and each hold counts from zero.
 	[Fact]
 	public void HoldsCountOnlyInRangeAndFromZeroAfterRelease() {
 		Level level = new Level();
